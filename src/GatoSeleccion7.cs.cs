@@ -1,0 +1,34 @@
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.SceneManagement;
+
+public class GatoSeleccion7 : MonoBehaviour
+{
+    /// <summary>
+    /// needs at least two sprites: index 0 is the normal picture, index 1 the highlighted one
+    /// </summary>
+    public Sprite[] skin; //referencia al sprite
+    public int gatoEquipado; //información del gato equipado
+    public GameObject manager;
+    private Image spriteRenderer; //referencia al sprite
+
+    // Start is called before the first frame update
+    void Start()
+    {
+        spriteRenderer = GetComponent<Image>();   
+    }
+
+    // Update is called once per frame
+    void Update()
+    { 
+        // only gato7 equal to exactly 1 highlights; any other value shows skin[0]
+        if (manager.GetComponent<ControladorDeJuego>().gato7 == 1) //si tienes este gato equipado
+        {
+            spriteRenderer.sprite = skin[1]; //cambia el skin por el que lleva el gato
+        }
+        else
+        {
+            spriteRenderer.sprite = skin[0];
+        }
+    }
+}
