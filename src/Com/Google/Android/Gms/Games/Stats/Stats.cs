@@ -7,6 +7,6 @@ namespace Com.Google.Android.Gms.Games.Stats
         /// <summary>
         /// Returns a PendingResult that wraps the load result, rather than PlayerStats directly.
         /// </summary>
-        PendingResult<Stats_LoadPlayerStatsResultObject> loadPlayerStats(GoogleApiClient arg_GoogleApiClient_1, bool arg_bool_2);
+        PendingResult<Stats_LoadPlayerStatsResult> loadPlayerStats(GoogleApiClient arg_GoogleApiClient_1, bool arg_bool_2);
     }
 }

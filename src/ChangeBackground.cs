@@ -1,0 +1,15 @@
+using UnityEngine;
+
+/// <summary>
+/// Moves the background down by speed on every frame. speed is in units per frame, not per second,
+/// and ScoreMundo1 sets it. A RepeatingBackground on the same object wraps it around.
+/// </summary>
+public class ChangeBackground : MonoBehaviour
+{
+    public float speed;
+
+    void Update()
+    {
+        transform.position = transform.position - new Vector3(0, speed, 0);
+    }
+}
