@@ -12,6 +12,7 @@ public class Craneo : MonoBehaviour
     void Start()
     {
         audioSource = GetComponent<AudioSource>();
+        active = true;
     }
 
     // Update is called once per frame

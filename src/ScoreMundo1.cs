@@ -96,7 +96,7 @@ public class ScoreMundo1 : MonoBehaviour
             // Speed stops ramping up while a boss is on screen.
             if (!estoyconjefe)
             {
-                if (distancia > 1)
+                if (distancia > 1 && distancia <= 150)
                 {
                     fondo.GetComponent<ChangeBackground>().speed += 0.00003f;
                     borde.GetComponent<Bordes>().speed += 0.00005f;
@@ -187,6 +187,7 @@ public class ScoreMundo1 : MonoBehaviour
     {
         yield return new WaitForSeconds(14f);
         jefe.SetActive(false);
+        estoyconjefe = false;
     }
 
     private void EnviarDatos()

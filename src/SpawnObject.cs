@@ -24,63 +24,63 @@ public class SpawnObject : MonoBehaviour
         // No spawning and no interval update while the player has no life.
         if (jugador.GetComponent<PlayerController>().tengoVida) {
             
-            // Branches are tested top to bottom, and only the first true condition sets spawnRate.
+            // Every true condition sets spawnRate in turn, so the highest threshold reached wins.
             if (manager.GetComponent<ScoreMundo1>().distancia >=1){
                 spawnRate = 4f;
             } 
-            else if(manager.GetComponent<ScoreMundo1>().distancia >= 25){
+            if(manager.GetComponent<ScoreMundo1>().distancia >= 25){
                 spawnRate = 3.8f;
             }
-            else if(manager.GetComponent<ScoreMundo1>().distancia >= 50){
+            if(manager.GetComponent<ScoreMundo1>().distancia >= 50){
                 spawnRate = 3.6f;
             }
-            else if(manager.GetComponent<ScoreMundo1>().distancia >= 75){
+            if(manager.GetComponent<ScoreMundo1>().distancia >= 75){
                 spawnRate = 3.4f;
             }
-            else if(manager.GetComponent<ScoreMundo1>().distancia >= 100){
+            if(manager.GetComponent<ScoreMundo1>().distancia >= 100){
                 spawnRate = 3.3f;
             }
-            else if(manager.GetComponent<ScoreMundo1>().distancia >= 125){
+            if(manager.GetComponent<ScoreMundo1>().distancia >= 125){
                 spawnRate = 3f;
             }
             
-            else if(manager.GetComponent<ScoreMundo1>().distancia >= 150){
+            if(manager.GetComponent<ScoreMundo1>().distancia >= 150){
                 spawnRate = 2.8f;
             }
-            else if(manager.GetComponent<ScoreMundo1>().distancia >= 175){
+            if(manager.GetComponent<ScoreMundo1>().distancia >= 175){
                 spawnRate = 2.6f;
             }
-            else if(manager.GetComponent<ScoreMundo1>().distancia >= 200){
+            if(manager.GetComponent<ScoreMundo1>().distancia >= 200){
                 spawnRate = 2.4f;
             }
-            else if(manager.GetComponent<ScoreMundo1>().distancia >= 225){
+            if(manager.GetComponent<ScoreMundo1>().distancia >= 225){
                 spawnRate = 2.2f;
             }
-            else if(manager.GetComponent<ScoreMundo1>().distancia >= 250){
+            if(manager.GetComponent<ScoreMundo1>().distancia >= 250){
                 spawnRate = 2f;
             }
-            else if(manager.GetComponent<ScoreMundo1>().distancia >= 275){
+            if(manager.GetComponent<ScoreMundo1>().distancia >= 275){
                 spawnRate = 1.8f;
             }
-            else if(manager.GetComponent<ScoreMundo1>().distancia >= 300){
+            if(manager.GetComponent<ScoreMundo1>().distancia >= 300){
                 spawnRate = 1.6f;
             }
-            else if(manager.GetComponent<ScoreMundo1>().distancia >= 325){
+            if(manager.GetComponent<ScoreMundo1>().distancia >= 325){
                 spawnRate = 1.4f;
             }
-            else if(manager.GetComponent<ScoreMundo1>().distancia >= 350){
+            if(manager.GetComponent<ScoreMundo1>().distancia >= 350){
                 spawnRate = 1.2f;
             }
-            else if(manager.GetComponent<ScoreMundo1>().distancia >= 375){
+            if(manager.GetComponent<ScoreMundo1>().distancia >= 375){
                 spawnRate = 1.0f;
             }
-            else if(manager.GetComponent<ScoreMundo1>().distancia >= 400){
+            if(manager.GetComponent<ScoreMundo1>().distancia >= 400){
                 spawnRate = 0.8f;
             }
-            else if(manager.GetComponent<ScoreMundo1>().distancia >= 425){
+            if(manager.GetComponent<ScoreMundo1>().distancia >= 425){
                 spawnRate = 0.6f;
             }
-            else if(manager.GetComponent<ScoreMundo1>().distancia >= 450){
+            if(manager.GetComponent<ScoreMundo1>().distancia >= 450){
                 spawnRate = 0.4f;
             }
             // The interval chosen above only affects the next wait, not the current one.

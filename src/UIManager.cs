@@ -196,6 +196,17 @@ public class UIManager : MonoBehaviour
     {
         Application.OpenURL("http://games.example/policy.html");
     }
+    // Botones de idioma del panel de opciones: 0 inglés, 1 español
+    public void IdiomaIngles()
+    {
+        PlayerPrefs.SetInt("Idioma", 0);
+        PlayerPrefs.Save();
+    }
+    public void IdiomaEspañol()
+    {
+        PlayerPrefs.SetInt("Idioma", 1);
+        PlayerPrefs.Save();
+    }
     //Google Play Services
     public void botonLogros() // Boton de logros: verificamos la conexiòn GPS
     {
@@ -227,6 +238,13 @@ public class UIManager : MonoBehaviour
     {
         yield return new WaitForSeconds(2.5f); // Tiempo de videos para cargar --> Luego activamos video
         StartCoroutine("ActivarTiempoIntro2"); // Espera para introduccion de cada mundo
+        Animar.SetActive(true);
+    }
+    // ---- Boton Mundo 3 ---- //
+    IEnumerator ActivarTiempo3()
+    {
+        yield return new WaitForSeconds(2.5f); // Tiempo de videos para cargar --> Luego activamos video
+        StartCoroutine("ActivarTiempoIntro3"); // Espera para introduccion de cada mundo
         Animar.SetActive(true);
     }
     // ---- Boton Mundo 4 ---- //
