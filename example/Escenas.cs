@@ -261,7 +261,7 @@ public static class Escenas
     }
 
     // A spawner's list of what it spawns: each spawner declares its own enemy class.
-    static void Enemigos(MonoBehaviour spawner, Transform[] puntos, GameObject jugador, params (GameObject prefab, float chance, float delayTime)[] lista)
+    public static void Enemigos(MonoBehaviour spawner, Transform[] puntos, GameObject jugador, params (GameObject prefab, float chance, float delayTime)[] lista)
     {
         var tipo = spawner.GetType();
         var enemigos = Array.CreateInstance(tipo.GetNestedType("enemy"), lista.Length);
