@@ -10,6 +10,7 @@ using UnityEngine.UI;
 
 Application.persistentDataPath = args.Length > 0 ? args[0] : Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "gato-juego");
 Escenas.Registrar();
+Application.quitting += () => Environment.Exit(0);
 SceneManager.LoadScene("Logo");
 PlayerLoop.Frame();
 string linea;
@@ -67,6 +68,7 @@ static void Show()
         var partes = new List<string> { grupo.Count() > 1 ? grupo.Count() + " x " + o.name : o.name };
         if (o.GetComponent<RectTransform>() is RectTransform r) partes.Add("at " + r.anchoredPosition);
         else if (o.transform.position != Vector2.zero) partes.Add("at " + o.transform.position);
+        if (o.GetComponent<Renderer>()?.material.mainTextureOffset is Vector2 m && !m.Equals(Vector2.zero)) partes.Add("texture offset " + m);
         if (o.GetComponent<Text>() is Text t) partes.Add("text \"" + t.text + "\"");
         if (o.GetComponent<Image>()?.sprite is Sprite i) partes.Add("image " + i.name);
         if (o.GetComponent<SpriteRenderer>()?.sprite is Sprite s) partes.Add("sprite " + s.name);

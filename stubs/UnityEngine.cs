@@ -275,7 +275,9 @@ namespace UnityEngine
             set => dataPath = Directory.CreateDirectory(value).FullName;
         }
 
-        public static void Quit() => Console.WriteLine("quit");
+        // On a phone the game ends here; the host ends on this event, a test goes on.
+        public static event Action quitting;
+        public static void Quit() { Console.WriteLine("quit"); quitting?.Invoke(); }
         public static void OpenURL(string url) => Console.WriteLine("open: " + url);
     }
 
