@@ -193,7 +193,7 @@ public class ControladorDeJuego : MonoBehaviour
             // The binder rejects any type other than DatosAGuardar, so a file holding other types
             // throws instead of loading.
             formatter.Binder = new DatosAGuardarBinder();      // % Sólo se permite leer el tipo de datos guardado
-            FileStream archivo = File.Open(rutaArchivo, FileMode.Open);
+            using FileStream archivo = File.Open(rutaArchivo, FileMode.Open);
             DatosAGuardar datos = (DatosAGuardar)formatter.Deserialize(archivo);
 
             peces = datos.peces;

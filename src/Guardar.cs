@@ -89,7 +89,7 @@ public static class Guardar {
             var bf = new BinaryFormatter();
             // The binder limits which types the save file may create while it is read back.
             bf.Binder = new SaveBinder();
-            var file = File.Open(Application.persistentDataPath + "/DCSave.dat", FileMode.Open);
+            using var file = File.Open(Application.persistentDataPath + "/DCSave.dat", FileMode.Open);
             // Throws if the file is corrupt or holds a type the binder rejects.
             var  loadedData = (Game)bf.Deserialize(file);
             file.Close();

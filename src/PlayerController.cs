@@ -57,7 +57,7 @@ public class PlayerController : MonoBehaviour
         //--- Cada vez que el personaje se muere --->
         if (tengoVida == false)
         {
-            Destroy(spawn);
+            spawn.SetActive(false);
             manager.GetComponent<ControladorDeJuego>().activameinter = false; // Desactivar contador para que no se muestre un interstitial luego de la muerte del personaje
             Distancia.SetActive(false); // Detener contador de distancia en la escena
             burbujaNormal.GetComponent<Animator>().SetBool("muerte", true);

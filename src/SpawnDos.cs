@@ -81,12 +81,13 @@ public class SpawnDos : MonoBehaviour
         }
 
 
+        if (chosenEnemy == null) return; // % Sin enemigo escogido todavía no se genera nada / No enemy picked yet: nothing spawns
         // % Scapawn del enemigo
         int spawnIndex = UnityEngine.Random.Range(0, spawnPoints.Length);
         // The spawn point is picked uniformly, and the position is offset one unit along this
         // object's forward axis.
         GameObject bullet = Instantiate(chosenEnemy.prefab, spawnPoints[spawnIndex].position + transform.forward, spawnPoints[spawnIndex].rotation);
-        chosenEnemy.prefab.GetComponent<Rigidbody>().AddForce(transform.forward * speed, ForceMode.Impulse);
+        bullet.GetComponent<Rigidbody>().AddForce(transform.forward * speed, ForceMode.Impulse);
 
     }
 }

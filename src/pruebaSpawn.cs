@@ -85,12 +85,13 @@ public class pruebaSpawn : MonoBehaviour
             }
 
 
+            if (chosenEnemy == null) return; // % Sin enemigo escogido todavía no se genera nada / No enemy picked yet: nothing spawns
             // % Scapawn del enemigo
             int spawnIndex = UnityEngine.Random.Range(0, spawnPoints.Length);
             // The enemy appears at a random spawn point, offset one unit along this object's
             // forward axis, and uses that point's rotation.
             GameObject bullet = Instantiate(chosenEnemy.prefab, spawnPoints[spawnIndex].position + transform.forward, spawnPoints[spawnIndex].rotation);
-            chosenEnemy.prefab.GetComponent<Rigidbody>().AddForce(transform.forward * speed, ForceMode.Impulse);
+            bullet.GetComponent<Rigidbody>().AddForce(transform.forward * speed, ForceMode.Impulse);
         }
 
     }

@@ -339,8 +339,9 @@ namespace UnityEngine
 
     public class Rigidbody : Component
     {
-        // No physics here: the force moves nothing.
-        public void AddForce(Vector3 force, ForceMode mode) { }
+        // No physics here: an impulse only adds to the velocity (mass 1), and nothing moves.
+        public Vector3 velocity;
+        public void AddForce(Vector3 force, ForceMode mode) => velocity = velocity + force;
     }
 
     public class Collider : Component

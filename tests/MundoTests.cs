@@ -128,7 +128,8 @@ public class MundoTests : Juego
         Physics.Touch(jugador, GameObject.Find("LadoIzquierdo"));
         Assert.True(En<Animator>("Skin").flags["derecha"] && En<Animator>("Skin").flags["izquierda"]);
         vida.Renacer();
-        Assert.True(vida.tengoVida);
+        PlayerLoop.Frame();
+        Assert.True(vida.tengoVida && Activo("Spawner"));
     }
 
     [Fact]

@@ -13,12 +13,15 @@ public class SpawnTests : Juego
         {
             var objeto = new GameObject(tipo.Name);
             var spawner = (MonoBehaviour)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(tipo).Invoke(objeto, null);
-            Escenas.Enemigos(spawner, puntos, jugador, (Prefab(tipo.Name), 1, 0));
+            var prefab = Prefab(tipo.Name);
+            Escenas.Enemigos(spawner, puntos, jugador, (prefab, 1, 0));
             PlayerLoop.Wait(primera);
             Assert.Equal(0, Copias(tipo.Name + "(Clone)"));
             PlayerLoop.Frame();
             Assert.Equal(1, Copias(tipo.Name + "(Clone)"));
             Assert.Equal(new Vector3(2, -10, 1), GameObject.Find(tipo.Name + "(Clone)").transform.position);
+            Assert.Equal(new Vector3(0, 0, 30), En<Rigidbody>(tipo.Name + "(Clone)").velocity);
+            Assert.Equal(new Vector3(), prefab.GetComponent<Rigidbody>().velocity);
             PlayerLoop.Wait(cada);
             Assert.Equal(2, Copias(tipo.Name + "(Clone)"));
             UnityEngine.Object.Destroy(objeto);
@@ -30,10 +33,13 @@ public class SpawnTests : Juego
     {
         var spawner = new GameObject("Spawner").AddComponent<SpawnDos>();
         Escenas.Enemigos(spawner, new[] { spawner.transform }, null, (Prefab("Tarde"), 1, Time.time + 3), (Prefab("Siempre"), 1, 0));
+        var solo = new GameObject("Solo").AddComponent<SpawnUno>();
+        Escenas.Enemigos(solo, new[] { solo.transform }, null, (Prefab("Luego"), 1, Time.time + 3));
         PlayerLoop.Wait(2.5f + PlayerLoop.Step);
-        Assert.Equal((0, 2), (Copias("Tarde(Clone)"), Copias("Siempre(Clone)")));
+        Assert.Equal((0, 2, 0), (Copias("Tarde(Clone)"), Copias("Siempre(Clone)"), Copias("Luego(Clone)")));
         PlayerLoop.Wait(2);
-        Assert.Equal((1, 2), (Copias("Tarde(Clone)"), Copias("Siempre(Clone)")));
+        Assert.Equal((1, 2, 1), (Copias("Tarde(Clone)"), Copias("Siempre(Clone)"), Copias("Luego(Clone)")));
+        Assert.DoesNotContain("error: ", Salida);
     }
 
     [Fact]
