@@ -72,9 +72,9 @@ public class Distancia : MonoBehaviour {
          if (distancia > distanciaMax4) {  // Mejor distancia
             distanciaMax4 = distancia;
             }   // Actualiza los datos en GPGS 
-                // The score is reported even when it did not improve. An empty leaderboard id and
-                // the result are passed as is.
-                Social.ReportScore(distanciaMax4, string.Empty, (bool success) => { });
+                // The score is reported even when it did not improve, to world 4's leaderboard
+                // (the same kind of id as ScoreMundo1's), and the result is ignored.
+                Social.ReportScore(distanciaMax4, "LEADERBOARD_ID_WORLD_4", (bool success) => { });
     }
 
 }
