@@ -17,64 +17,12 @@ public static class Guardar {
             // The file is opened or created here, and the stream is closed only after Serialize
             // returns.
             var file = File.Open(Application.persistentDataPath + "/DCSave.dat", FileMode.Open);
-            var data = new Game();
- 
-            data.peces       =  Game.current.peces;
-            data.gatoEquipado   =  Game.current.gatoEquipado;
-            data.scoreMax1   =  Game.current.scoreMax1;
-            data.scoreMax2   =  Game.current.scoreMax2;
-            data.scoreMax3   =  Game.current.scoreMax3;
-            data.scoreMax4   =  Game.current.scoreMax4;
-            data.scoreMax5   =  Game.current.scoreMax5;
-            data.scoreMax6   =  Game.current.scoreMax6;
-            data.gato0        =  Game.current.gato0;
-            data.gato1        =  Game.current.gato1;
-            data.gato2        =  Game.current.gato2;
-            data.gato3        =  Game.current.gato3;
-            data.gato4        =  Game.current.gato4;
-            data.gato5        =  Game.current.gato5;
-            data.gato6        =  Game.current.gato6;
-            data.gato7        =  Game.current.gato7;
-            data.gato8        =  Game.current.gato8;
-            data.gato9        =  Game.current.gato9;
-            data.gato10        =  Game.current.gato10;
-            data.gato11        =  Game.current.gato11;
-            data.gato12        =  Game.current.gato12;
-            data.gato13        =  Game.current.gato13;
-            data.gato14        =  Game.current.gato14;
-            data.gato15        =  Game.current.gato15;
             // The file gets Game.current itself, so what is saved is whatever Game.current holds
             // at this moment.
             bf.Serialize(file, Game.current);
             file.Close();
         }else{
             var file = File.Create(Application.persistentDataPath + "/DCSave.dat");
-            var data = new Game();
-            
-            data.peces       =  Game.current.peces;
-            data.gatoEquipado   =  Game.current.gatoEquipado;
-            data.scoreMax1   =  Game.current.scoreMax1;
-            data.scoreMax2   =  Game.current.scoreMax2;
-            data.scoreMax3   =  Game.current.scoreMax3;
-            data.scoreMax4   =  Game.current.scoreMax4;
-            data.scoreMax5   =  Game.current.scoreMax5;
-            data.scoreMax6   =  Game.current.scoreMax6;
-            data.gato0        =  Game.current.gato0;
-            data.gato1        =  Game.current.gato1;
-            data.gato2        =  Game.current.gato2;
-            data.gato3        =  Game.current.gato3;
-            data.gato4        =  Game.current.gato4;
-            data.gato5        =  Game.current.gato5;
-            data.gato6        =  Game.current.gato6;
-            data.gato7        =  Game.current.gato7;
-            data.gato8        =  Game.current.gato8;
-            data.gato9        =  Game.current.gato9;
-            data.gato10        =  Game.current.gato10;
-            data.gato11        =  Game.current.gato11;
-            data.gato12        =  Game.current.gato12;
-            data.gato13        =  Game.current.gato13;
-            data.gato14        =  Game.current.gato14;
-            data.gato15        =  Game.current.gato15;
             bf.Serialize(file, Game.current);
             file.Close();
         }
@@ -94,8 +42,7 @@ public static class Guardar {
             var  loadedData = (Game)bf.Deserialize(file);
             file.Close();
  
-            // A field added to Game needs a line here and in SaveGame, or it will not survive a
-            // save and load.
+            // A field added to Game needs a line here, or it will not survive a save and load.
             Game.current.peces      = loadedData.peces;
             Game.current.gatoEquipado  = loadedData.gatoEquipado;
             Game.current.scoreMax1  = loadedData.scoreMax1;
