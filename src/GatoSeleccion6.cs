@@ -10,12 +10,12 @@ public class GatoSeleccion6 : MonoBehaviour
     public Sprite[] skin; //referencia al sprite
     public int gatoEquipado; //información del gato equipado
     public GameObject manager;
-    private Image spriteRenderer; //referencia al sprite
+    private Image image; //referencia al sprite
 
     // Start is called before the first frame update
     void Start()
     {
-        spriteRenderer = GetComponent<Image>();   
+        image = GetComponent<Image>();   
     }
 
     // Update is called once per frame
@@ -25,11 +25,11 @@ public class GatoSeleccion6 : MonoBehaviour
         // only gato6 equal to exactly 1 highlights; any other value shows skin[0]
         if (manager.GetComponent<ControladorDeJuego>().gato6 == 1) //si tienes este gato equipado
         {
-            spriteRenderer.sprite = skin[1]; //cambia el skin por el que lleva el gato
+            image.sprite = skin[1]; //cambia el skin por el que lleva el gato
         }
         else
         {
-            spriteRenderer.sprite = skin[0];
+            image.sprite = skin[0];
         }
     }
 }

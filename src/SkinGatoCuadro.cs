@@ -10,11 +10,11 @@ public class SkinGatoCuadro : MonoBehaviour
      public Sprite[] skin;
      public int gatoEquipado;
      public GameObject manager;
-     private Image spriteRenderer;
+     private Image image;
 
     private void Start()
     {
-        spriteRenderer = GetComponent<Image>();
+        image = GetComponent<Image>();
     }
 
     void Update()
@@ -22,52 +22,52 @@ public class SkinGatoCuadro : MonoBehaviour
 
         // Fills an empty Image; the checks below then override it whenever the equipped value is 0
         // to 9.
-        if (spriteRenderer.sprite == null)
+        if (image.sprite == null)
         {
-            spriteRenderer.sprite = skin[0];
+            image.sprite = skin[0];
         }
 
         // Value n shows skin[n], so skin needs at least 10 sprites. A value outside 0 to 9 keeps
         // the last sprite shown.
         if (manager.GetComponent<ControladorDeJuego>().gatoEquipado == 0)
         {
-            spriteRenderer.sprite = skin[0];           
+            image.sprite = skin[0];           
         }
         if (manager.GetComponent<ControladorDeJuego>().gatoEquipado == 1)
         {
-            spriteRenderer.sprite = skin[1];
+            image.sprite = skin[1];
         }
         if (manager.GetComponent<ControladorDeJuego>().gatoEquipado == 2)
         {
-            spriteRenderer.sprite = skin[2];
+            image.sprite = skin[2];
         }
         if (manager.GetComponent<ControladorDeJuego>().gatoEquipado == 3)
         {
-            spriteRenderer.sprite = skin[3];
+            image.sprite = skin[3];
         }
         if (manager.GetComponent<ControladorDeJuego>().gatoEquipado == 4)
         {
-            spriteRenderer.sprite = skin[4];
+            image.sprite = skin[4];
         }
         if (manager.GetComponent<ControladorDeJuego>().gatoEquipado == 5)
         {
-            spriteRenderer.sprite = skin[5];
+            image.sprite = skin[5];
         }
         if (manager.GetComponent<ControladorDeJuego>().gatoEquipado == 6)
         {
-            spriteRenderer.sprite = skin[6];
+            image.sprite = skin[6];
         }
         if (manager.GetComponent<ControladorDeJuego>().gatoEquipado == 7)
         {
-            spriteRenderer.sprite = skin[7];
+            image.sprite = skin[7];
         }
         if (manager.GetComponent<ControladorDeJuego>().gatoEquipado == 8)
         {
-            spriteRenderer.sprite = skin[8];
+            image.sprite = skin[8];
         }
         if (manager.GetComponent<ControladorDeJuego>().gatoEquipado == 9)
         {
-            spriteRenderer.sprite = skin[9];
+            image.sprite = skin[9];
         }
 
 

@@ -10,11 +10,11 @@ public class SkinGatoTienda : MonoBehaviour
      public Sprite[] skin;
      public int gatoEquipado;
      public GameObject manager;
-     private Image spriteRenderer;
+     private Image image;
     // Start is called before the first frame update
     private void Start()
     {
-        spriteRenderer = GetComponent<Image>();
+        image = GetComponent<Image>();
     }
 
     // Update is called once per frame
@@ -23,15 +23,15 @@ public class SkinGatoTienda : MonoBehaviour
 
         // Fills an empty Image before the checks below. A mostrarGatos value outside 0 to 9 keeps
         // whatever sprite was last set.
-        if (spriteRenderer.sprite == null)
+        if (image.sprite == null)
         {
-            spriteRenderer.sprite = skin[0];
+            image.sprite = skin[0];
         }
 
         // Cat 0 has a single sprite and ignores ownership.
         if (manager.GetComponent<Tienda>().mostrarGatos == 0)
         {
-            spriteRenderer.sprite = skin[0];           
+            image.sprite = skin[0];           
         }
         // Cat n from 1 to 9 uses the pair skin[2n-1] and skin[2n]. For example, cat 4 gives
         // skin[7] or skin[8], so skin needs at least 19 sprites.
@@ -41,11 +41,11 @@ public class SkinGatoTienda : MonoBehaviour
             // the locked one.
             if (manager.GetComponent<ControladorDeJuego>().gato1 == 1)
             {
-                spriteRenderer.sprite = skin[1];
+                image.sprite = skin[1];
             }
             else 
             {
-                spriteRenderer.sprite = skin[2];
+                image.sprite = skin[2];
             }
             
         }
@@ -53,22 +53,22 @@ public class SkinGatoTienda : MonoBehaviour
         {
             if (manager.GetComponent<ControladorDeJuego>().gato2 == 1)
             {
-                spriteRenderer.sprite = skin[3];
+                image.sprite = skin[3];
             }
             else
             {
-                spriteRenderer.sprite = skin[4];
+                image.sprite = skin[4];
             }
         }
         if (manager.GetComponent<Tienda>().mostrarGatos == 3)
         {
             if (manager.GetComponent<ControladorDeJuego>().gato3 == 1)
             {
-                spriteRenderer.sprite = skin[5];
+                image.sprite = skin[5];
             }
             else
             {
-                spriteRenderer.sprite = skin[6];
+                image.sprite = skin[6];
             }
            
         }
@@ -76,66 +76,66 @@ public class SkinGatoTienda : MonoBehaviour
         {
             if (manager.GetComponent<ControladorDeJuego>().gato4 == 1)
             {
-                spriteRenderer.sprite = skin[7];
+                image.sprite = skin[7];
             }
             else
             {
-                spriteRenderer.sprite = skin[8];
+                image.sprite = skin[8];
             }    
         }
         if (manager.GetComponent<Tienda>().mostrarGatos == 5)
         {
             if (manager.GetComponent<ControladorDeJuego>().gato5 == 1)
             {
-                spriteRenderer.sprite = skin[9];
+                image.sprite = skin[9];
             }
             else
             {
-                spriteRenderer.sprite = skin[10];
+                image.sprite = skin[10];
             }
         }
         if (manager.GetComponent<Tienda>().mostrarGatos == 6)
         {
             if (manager.GetComponent<ControladorDeJuego>().gato6 == 1)
             {
-                spriteRenderer.sprite = skin[11];
+                image.sprite = skin[11];
             }
             else
             {
-                spriteRenderer.sprite = skin[12];
+                image.sprite = skin[12];
             }
         }
         if (manager.GetComponent<Tienda>().mostrarGatos == 7)
         {
             if (manager.GetComponent<ControladorDeJuego>().gato7 == 1)
             {
-                spriteRenderer.sprite = skin[13];
+                image.sprite = skin[13];
             }
             else
             {
-                spriteRenderer.sprite = skin[14];
+                image.sprite = skin[14];
             }
         }
         if (manager.GetComponent<Tienda>().mostrarGatos == 8)
         {
             if (manager.GetComponent<ControladorDeJuego>().gato8 == 1)
             {
-                spriteRenderer.sprite = skin[15];
+                image.sprite = skin[15];
             }
             else
             {
-                spriteRenderer.sprite = skin[16];
+                image.sprite = skin[16];
             }
         }
         if (manager.GetComponent<Tienda>().mostrarGatos == 9)
         {
             if (manager.GetComponent<ControladorDeJuego>().gato9 == 1)
             {
-                spriteRenderer.sprite = skin[17];
+                image.sprite = skin[17];
             }
             else
             {
-                spriteRenderer.sprite = skin[18];
+                image.sprite = skin[18];
             }
         }
 

@@ -9,13 +9,13 @@ public class VolumenValue : MonoBehaviour {
 
 	public int ActivarMusica;
 	public GameObject Music;
-	Image spriteRenderer;
+	Image image;
 	public Sprite[] skin;
 	public GameObject boton;
 
 	void Start () 
 	{
-		spriteRenderer = boton.GetComponent<Image>();
+		image = boton.GetComponent<Image>();
 	}
 
 	void Update () 
@@ -27,12 +27,12 @@ public class VolumenValue : MonoBehaviour {
 		if(ActivarMusica == 0)
         {
         	Music.SetActive(true);
-        	spriteRenderer.sprite = skin[0];
+        	image.sprite = skin[0];
         }
         else if(ActivarMusica == 1)
         {
         	Music.SetActive(false);
-        	spriteRenderer.sprite = skin[1];
+        	image.sprite = skin[1];
         }
 	}
 
