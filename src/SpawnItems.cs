@@ -86,8 +86,8 @@ public class SpawnItems : MonoBehaviour
         int spawnIndex = UnityEngine.Random.Range(0, spawnPoints.Length);
         // The spawn point is random, and the position is pushed one unit along this object's
         // forward axis.
-        GameObject bullet = Instantiate(chosenEnemy.prefab, spawnPoints[spawnIndex].position + transform.forward, spawnPoints[spawnIndex].rotation);
-        bullet.GetComponent<Rigidbody>().AddForce(transform.forward * speed, ForceMode.Impulse);
+        GameObject spawnedEnemy = Instantiate(chosenEnemy.prefab, spawnPoints[spawnIndex].position + transform.forward, spawnPoints[spawnIndex].rotation);
+        spawnedEnemy.GetComponent<Rigidbody>().AddForce(transform.forward * speed, ForceMode.Impulse);
 
     }
 }

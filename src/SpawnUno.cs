@@ -84,8 +84,8 @@ public class SpawnUno : MonoBehaviour
         // % Scapawn del enemigo
         int spawnIndex = UnityEngine.Random.Range(0, spawnPoints.Length);
         // The spawn point is chosen uniformly, offset one unit along this object's forward axis.
-        GameObject bullet = Instantiate(chosenEnemy.prefab, spawnPoints[spawnIndex].position + transform.forward, spawnPoints[spawnIndex].rotation);
-        bullet.GetComponent<Rigidbody>().AddForce(transform.forward * speed, ForceMode.Impulse);
+        GameObject spawnedEnemy = Instantiate(chosenEnemy.prefab, spawnPoints[spawnIndex].position + transform.forward, spawnPoints[spawnIndex].rotation);
+        spawnedEnemy.GetComponent<Rigidbody>().AddForce(transform.forward * speed, ForceMode.Impulse);
 
     }
 }

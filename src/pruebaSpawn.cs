@@ -90,8 +90,8 @@ public class pruebaSpawn : MonoBehaviour
             int spawnIndex = UnityEngine.Random.Range(0, spawnPoints.Length);
             // The enemy appears at a random spawn point, offset one unit along this object's
             // forward axis, and uses that point's rotation.
-            GameObject bullet = Instantiate(chosenEnemy.prefab, spawnPoints[spawnIndex].position + transform.forward, spawnPoints[spawnIndex].rotation);
-            bullet.GetComponent<Rigidbody>().AddForce(transform.forward * speed, ForceMode.Impulse);
+            GameObject spawnedEnemy = Instantiate(chosenEnemy.prefab, spawnPoints[spawnIndex].position + transform.forward, spawnPoints[spawnIndex].rotation);
+            spawnedEnemy.GetComponent<Rigidbody>().AddForce(transform.forward * speed, ForceMode.Impulse);
         }
 
     }
